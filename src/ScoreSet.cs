@@ -1,0 +1,14 @@
+using System;
+[Serializable]
+public class ScoreSet : global::UnityEngine.MonoBehaviour
+{
+    public int SetScore = 1;
+    /// <summary>
+    /// This overwrites the shared score, so whichever Start runs last, this one or ScoreInit's,
+    /// decides the value.
+    /// </summary>
+    public virtual void Start()
+    {
+        global::ScoreInit.score = SetScore;
+    }
+}
