@@ -81,11 +81,10 @@ namespace UnityEngine
         internal static void Kill(GameObject o)
         {
             if (o.destroyed) return;
-            if (o.active) o.SendMessage("OnDisable");
+            o.SetActive(false);
             o.SendMessage("OnDestroy");
             o.destroyed = true;
             objects.Remove(o);
-            routines.RemoveAll(r => r.owner.gameObject == o);
         }
     }
 
