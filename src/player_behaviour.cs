@@ -121,8 +121,9 @@ public class player_behaviour : MonoBehaviour
 	void OnDestroy () 
 	{		
 		// GameShuttingDown is set on application quit so that quitting does not spawn effects or
-		// start a scene fade while objects are being torn down.
-		if(!GameShuttingDown)
+		// start a scene fade while objects are being torn down. Health above zero means the car did
+		// not die but left with its level, so there is no death either.
+		if(!GameShuttingDown && ScoreInit.score<=0)
 	    {
 			Instantiate(particleDestroy, transform.position, transform.rotation);
 			
@@ -141,7 +142,7 @@ public class player_behaviour : MonoBehaviour
 		PlayerPrefs.Save();
 		
 		
-		if (!GameShuttingDown) Instantiate(soundDestroyObject, gameObject.transform.position, gameObject.transform.rotation);
+		if (!GameShuttingDown && ScoreInit.score<=0) Instantiate(soundDestroyObject, gameObject.transform.position, gameObject.transform.rotation);
 		
 	} 
 	

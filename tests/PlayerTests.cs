@@ -23,6 +23,15 @@ public class PlayerTests : World
         ScoreInit.score = 0;
         Run(0.04f);
         Assert.Equal(7, PlayerPrefs.GetInt("HighScore"));
+
+        // A button that restarts the road while the car lives brings no explosion and no fade to the menu.
+        Load(1);
+        new GameObject("Restart", new AudioSource(), new ui_button_commands { LoadLevelNumber = 1 }).SendMessage("OnMouseUp");
+        Run(1.1f);
+        Assert.Equal(1, load_level_fade.levelToLoad);
+        Assert.False(GameObject.Find("Explosion(Clone)"));
+        Run(1.1f);
+        Assert.Equal(1, Application.loadedLevel);
     }
 
     [Fact]
