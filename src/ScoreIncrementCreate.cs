@@ -1,6 +1,7 @@
 using System;
+using UnityEngine;
 [Serializable]
-public class ScoreIncrementCreate : global::UnityEngine.MonoBehaviour
+public class ScoreIncrementCreate : MonoBehaviour
 {
     public int ScoreAmount = 1;
     /// <summary>
@@ -8,6 +9,6 @@ public class ScoreIncrementCreate : global::UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        global::ScoreInit.score += ScoreAmount;
+        ScoreInit.score += ScoreAmount;
     }
 }

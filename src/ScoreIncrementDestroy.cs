@@ -1,6 +1,7 @@
 using System;
+using UnityEngine;
 [Serializable]
-public class ScoreIncrementDestroy : global::UnityEngine.MonoBehaviour
+public class ScoreIncrementDestroy : MonoBehaviour
 {
     public int ScoreAmount = 1;
     /// <summary>
@@ -8,6 +9,6 @@ public class ScoreIncrementDestroy : global::UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnDestroy()
     {
-        global::ScoreInit.score += ScoreAmount;
+        ScoreInit.score += ScoreAmount;
     }
 }

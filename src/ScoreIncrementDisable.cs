@@ -1,6 +1,7 @@
 using System;
+using UnityEngine;
 [Serializable]
-public class ScoreIncrementDisable : global::UnityEngine.MonoBehaviour
+public class ScoreIncrementDisable : MonoBehaviour
 {
     public int ScoreAmount = 1;
     /// <summary>
@@ -8,6 +9,6 @@ public class ScoreIncrementDisable : global::UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnDisable()
     {
-        global::ScoreInit.score += ScoreAmount;
+        ScoreInit.score += ScoreAmount;
     }
 }

@@ -1,6 +1,7 @@
 using System;
+using UnityEngine;
 [Serializable]
-public class ScoreSet : global::UnityEngine.MonoBehaviour
+public class ScoreSet : MonoBehaviour
 {
     public int SetScore = 1;
     /// <summary>
@@ -9,6 +10,6 @@ public class ScoreSet : global::UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Start()
     {
-        global::ScoreInit.score = SetScore;
+        ScoreInit.score = SetScore;
     }
 }

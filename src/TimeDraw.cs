@@ -1,12 +1,13 @@
 using System;
+using UnityEngine;
 [Serializable]
-public class TimeDraw : global::UnityEngine.MonoBehaviour
+public class TimeDraw : MonoBehaviour
 {
     /// <summary>
     /// Shows the shared timing value as a plain integer, refreshed every frame.
     /// </summary>
     public virtual void Update()
     {
-        ((global::UnityEngine.TextMesh) this.GetComponent(typeof(global::UnityEngine.TextMesh))).text = TimeInit.timing.ToString();
+        ((TextMesh) GetComponent(typeof(TextMesh))).text = TimeInit.timing.ToString();
     }
 }

@@ -1,6 +1,7 @@
 using System;
+using UnityEngine;
 [Serializable]
-public class TimeIncrementTimer : global::UnityEngine.MonoBehaviour
+public class TimeIncrementTimer : MonoBehaviour
 {
     public float timer;
     public int IncrementAmount = 1;
@@ -9,13 +10,13 @@ public class TimeIncrementTimer : global::UnityEngine.MonoBehaviour
     public virtual void Start()
     {
         // timer is both the first delay and the repeat interval, in seconds.
-        this.InvokeRepeating("Increment", timer, timer);
+        InvokeRepeating("Increment", timer, timer);
     }
     public virtual void Increment()
     {
         // Both limits are exclusive. With 0 and 60, timing changes only from 1 to 59, and it stops
         // once it reaches either limit.
-        if (TimeInit.timing > LimitLow && TimeInit.timing < LimitHigh && (bool) global::UnityEngine.GameObject.Find("Player"))
+        if (TimeInit.timing > LimitLow && TimeInit.timing < LimitHigh && GameObject.Find("Player"))
         {
             TimeInit.timing += IncrementAmount;
         }

@@ -1,14 +1,11 @@
 using System;
+using UnityEngine;
 [Serializable]
-public class TimeInit : global::UnityEngine.MonoBehaviour
+public class TimeInit : MonoBehaviour
 {
     [NonSerialized]
     public static int timing;
     public int SetTiming;
-    static TimeInit()
-    {
-        timing = 0;
-    }
     /// <summary>
     /// SetTiming replaces the static timing, which otherwise carries over from the previous scene.
     /// </summary>
