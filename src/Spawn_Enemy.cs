@@ -47,11 +47,11 @@ public class spawn_enemy : MonoBehaviour
 			// The upper bound is exclusive, so the result is 1, 2 or 3, one per enemy prefab.
 			randomEnemy = Random.Range(1, 4);					
 			
-			if (randomEnemy.Equals(1)) {GameObject instance1 = Instantiate(enemy1,transform.position,Quaternion.Euler(enemy1xRotation,enemy1yRotation,enemy1zRotation)) as GameObject;}
+			if (randomEnemy.Equals(1)) {Instantiate(enemy1,transform.position,Quaternion.Euler(enemy1xRotation,enemy1yRotation,enemy1zRotation));}
 			
-			if (randomEnemy.Equals(2)) {GameObject instance2 = Instantiate(enemy2,transform.position,Quaternion.Euler(enemy2xRotation,enemy2yRotation,enemy2zRotation)) as GameObject;}
+			if (randomEnemy.Equals(2)) {Instantiate(enemy2,transform.position,Quaternion.Euler(enemy2xRotation,enemy2yRotation,enemy2zRotation));}
 			
-			if (randomEnemy.Equals(3)) {GameObject instance3 = Instantiate(enemy3,transform.position, Quaternion.Euler(enemy3xRotation,enemy3yRotation,enemy3zRotation)) as GameObject;}
+			if (randomEnemy.Equals(3)) {Instantiate(enemy3,transform.position, Quaternion.Euler(enemy3xRotation,enemy3yRotation,enemy3zRotation));}
 			
 		}
 	}

@@ -40,13 +40,11 @@ public class terrain_manager : MonoBehaviour
 	// -----
 	public IEnumerator TerrainCreate ()
 	{
-		bool boolObject=true;
-		
 		// The next piece is spawned once after CreateNewTerrain seconds at a fixed world position,
 		// not relative to this piece.
 		yield return new WaitForSeconds(CreateNewTerrain);
 		
-		if (UseReplacementObject==boolObject)
+		if (UseReplacementObject)
 		{
 			Instantiate(NewTerrainObject, new Vector3(xCoordinate,yCoordinate,zCoordinate), transform.rotation);
 		}

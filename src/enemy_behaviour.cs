@@ -67,13 +67,11 @@ public class enemy_behaviour : MonoBehaviour
     }
     public virtual void Update()
     {
-        // reverse is always true, so comparing with it just tests the flag.
-        bool reverse = true;
         if (enemyDown && !ifNeededReverse)
         {
             transform.Translate(new Vector3(1, 0, 0) * Time.deltaTime * enemySpeed);
         }
-        if (enemyDown && ifNeededReverse == reverse)
+        if (enemyDown && ifNeededReverse)
         {
             transform.Translate(new Vector3(-1, 0, 0) * Time.deltaTime * enemySpeed);
         }
@@ -83,7 +81,7 @@ public class enemy_behaviour : MonoBehaviour
             // enemySpeed, since √1.09 ≈ 1.044.
             transform.Translate(new Vector3(1, 0, -0.3F) * Time.deltaTime * enemySpeed);
         }
-        if (enemyLeft && ifNeededReverse == reverse)
+        if (enemyLeft && ifNeededReverse)
         {
             transform.Translate(new Vector3(-1, 0, 0.3F) * Time.deltaTime * enemySpeed);
         }
@@ -91,11 +89,11 @@ public class enemy_behaviour : MonoBehaviour
         {
             transform.Translate(new Vector3(1, 0, 0.3F) * Time.deltaTime * enemySpeed);
         }
-        if (enemyRight && ifNeededReverse == reverse)
+        if (enemyRight && ifNeededReverse)
         {
             transform.Translate(new Vector3(-1, 0, -0.3F) * Time.deltaTime * enemySpeed);
         }
-        if (enemyTerminate == reverse)
+        if (enemyTerminate)
         {
             UnityEngine.Object.Destroy(gameObject);
         }

@@ -35,16 +35,14 @@ public class load_level_fade : MonoBehaviour
     }
     public virtual IEnumerator fadeOut()
     {
-        // The local variable is always true, so the second branch tests the field.
-        bool delayFadeOut = true;
-        if (!this.delayFadeOut)
+        if (!delayFadeOut)
         {
             fadeDir = 1;
             yield return new WaitForSeconds(loadLevelInSeconds);
             // levelToLoad is static and shared, so it must be set before fadeOut runs.
             Application.LoadLevel(levelToLoad);
         }
-        if (this.delayFadeOut == delayFadeOut)
+        if (delayFadeOut)
         {
             yield return new WaitForSeconds(delayFadeTime);
             fadeDir = 1;
