@@ -5,7 +5,7 @@ using UnityEngine;
 public class enemy_behaviour : MonoBehaviour
 {
     public bool enemyRandomDirection;
-    int SetRandomDirection;
+    int randomDirection;
     public bool enemyDown;
     public bool enemyLeft;
     public bool enemyRight;
@@ -27,16 +27,16 @@ public class enemy_behaviour : MonoBehaviour
         if (enemyRandomDirection)
         {
             // The integer Range excludes its maximum, so this gives 1, 2 or 3.
-            SetRandomDirection = UnityEngine.Random.Range(1, 4);
-            if (SetRandomDirection == 1)
+            randomDirection = UnityEngine.Random.Range(1, 4);
+            if (randomDirection == 1)
             {
                 enemyDown = true;
             }
-            if (SetRandomDirection == 2)
+            if (randomDirection == 2)
             {
                 enemyLeft = true;
             }
-            if (SetRandomDirection == 3)
+            if (randomDirection == 3)
             {
                 enemyRight = true;
             }
@@ -98,11 +98,11 @@ public class enemy_behaviour : MonoBehaviour
             UnityEngine.Object.Destroy(gameObject);
         }
         // StopLoadingNewSounds is static, so every enemy rewrites the same flag each frame.
-        if (!(bool) UnityEngine.GameObject.Find("Player"))
+        if (!GameObject.Find("Player"))
         {
             StopLoadingNewSounds = true;
         }
-        if ((bool) UnityEngine.GameObject.Find("Player"))
+        if (GameObject.Find("Player"))
         {
             StopLoadingNewSounds = false;
         }

@@ -26,7 +26,7 @@ public class load_level_fade : MonoBehaviour
         guiColor.a = alpha;
         UnityEngine.GUI.color = guiColor;
         // -1000 draws this texture above GUI elements that have a higher depth.
-        UnityEngine.GUI.depth = this.drawDepth;
+        UnityEngine.GUI.depth = drawDepth;
         UnityEngine.GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
     }
     public virtual void fadeIn()

@@ -6,9 +6,9 @@ public class musicControl : MonoBehaviour
     public virtual void Update()
     {
         // Restarts the clip whenever it stops, which also undoes a Pause.
-        if (!this.audio.isPlaying)
+        if (!audio.isPlaying)
         {
-            this.audio.Play();
+            audio.Play();
         }
     }
 }
